@@ -241,9 +241,9 @@ namespace JaldeLia.Update
                 //强制更新
                 if (info.VersionInfo.IsMustUpdate)
                 {
-                    Application.Run(this);
                     SetFormVisible(true);
                     SetUpdateTrueShow();
+                    Application.Run(this);
                 }
                 else
                 {
@@ -254,10 +254,10 @@ namespace JaldeLia.Update
                     }
                     else
                     {
-                        Application.Run(this);
                         SetFormVisible(true);
                         SetUpdateFalseShow();
                         chkRemind.Checked = false;
+                        Application.Run(this);
                     }
                 }
             }
@@ -389,6 +389,13 @@ namespace JaldeLia.Update
                 return;
             }
 
+            //没有更新包时先下载，下载完成后再更新
+            if (!System.IO.File.Exists(UpdateConfigInfo.Instance.UpdateFilePath))
+            {
+                tctMain.SelectedTab = tpDownloadFile;
+                DownloadUpdateFile(LocalSettings.UpdateVersion);
+                return;
+            }
             //开始更新
             FileUpdateNow(UpdateConfigInfo.Instance.UpdateFilePath);
         }

@@ -1,0 +1,9 @@
+namespace JaldeLia.Update.Models.Download
+{
+    public enum DownloadStatus
+    {
+        Success,
+        CancelDownload,
+        Fail
+    }
+}

@@ -1,0 +1,8 @@
+namespace JaldeLia.Update.Models.FileUpdate
+{
+    public enum FileUpdateStatus
+    {
+        Success,
+        Faild
+    }
+}
