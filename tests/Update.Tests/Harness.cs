@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Security;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -16,7 +19,7 @@ using Xunit;
 namespace JaldeLia.Update.Tests
 {
     /// <summary>
-    /// The update server (Python's http.server on this machine, serving a temp folder), the config
+    /// The update server (Python's http.server over TLS on this machine, serving a temp folder), the config
     /// pointed at it and at the client stand-in built as TestClient.exe, and MainForm driven as a user would.
     /// </summary>
     internal static class Harness
@@ -26,8 +29,13 @@ namespace JaldeLia.Update.Tests
 
         static Harness()
         {
-            //python's http.server on a free port; it stops when this process ends and its input closes
-            var server = Process.Start(new ProcessStartInfo("python3", "-c \"import functools, http.server, sys, threading; server = http.server.ThreadingHTTPServer((sys.argv[1], 0), functools.partial(http.server.SimpleHTTPRequestHandler, directory=sys.argv[2])); print(server.server_port, flush=True); threading.Thread(target=server.serve_forever, daemon=True).start(); sys.stdin.read()\" " + UpdateConfigInfo.Instance.FileAddress + " " + Www) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
+            //a certificate for the run, kept out of the served folder; the client trusts it as a user would by installing it
+            var keys = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            Process.Start(new ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=127.0.0.1 -keyout key.pem -out cert.pem") { WorkingDirectory = keys, UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
+            var certificate = X509Certificate.CreateFromCertFile(Path.Combine(keys, "cert.pem"));
+            ServicePointManager.ServerCertificateValidationCallback = (sender, presented, chain, errors) => errors == SslPolicyErrors.None || presented.GetCertHashString() == certificate.GetCertHashString();
+            //python's http.server over TLS on a free port; it stops when this process ends and its input closes
+            var server = Process.Start(new ProcessStartInfo("python3", "-c \"import functools, http.server, ssl, sys, threading; server = http.server.ThreadingHTTPServer((sys.argv[1], 0), functools.partial(http.server.SimpleHTTPRequestHandler, directory=sys.argv[2])); context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER); context.load_cert_chain(sys.argv[3] + '/cert.pem', sys.argv[3] + '/key.pem'); server.socket = context.wrap_socket(server.socket, server_side=True); print(server.server_port, flush=True); threading.Thread(target=server.serve_forever, daemon=True).start(); sys.stdin.read()\" " + UpdateConfigInfo.Instance.FileAddress + " " + Www + " " + keys) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
             server.BeginErrorReadLine();
             var port = int.Parse(server.StandardOutput.ReadLine());
             UpdateConfigInfo.Instance.DownloadPort = port;

@@ -11,7 +11,7 @@ namespace JaldeLia.Update.Common
         /// </summary>
         public static string GetUrl(string address, int port, string path)
         {
-            return String.Format("http://{0}:{1}/{2}", address, port, path);
+            return String.Format("https://{0}:{1}/{2}", address, port, path);
         }
 
         /// <summary>
