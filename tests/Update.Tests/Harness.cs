@@ -32,8 +32,8 @@ namespace JaldeLia.Update.Tests
             //a certificate for the run, kept out of the served folder; the client trusts it as a user would by installing it
             var keys = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
             Process.Start(new ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=127.0.0.1 -keyout key.pem -out cert.pem") { WorkingDirectory = keys, UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
-            var certificate = X509Certificate.CreateFromCertFile(Path.Combine(keys, "cert.pem"));
-            ServicePointManager.ServerCertificateValidationCallback = (sender, presented, chain, errors) => errors == SslPolicyErrors.None || presented.GetCertHashString() == certificate.GetCertHashString();
+            var hash = X509Certificate.CreateFromCertFile(Path.Combine(keys, "cert.pem")).GetCertHashString();
+            ServicePointManager.ServerCertificateValidationCallback = (sender, presented, chain, errors) => errors == SslPolicyErrors.None || presented.GetCertHashString() == hash;
             //python's http.server over TLS on a free port; it stops when this process ends and its input closes
             var server = Process.Start(new ProcessStartInfo("python3", "-c \"import functools, http.server, ssl, sys, threading; server = http.server.ThreadingHTTPServer((sys.argv[1], 0), functools.partial(http.server.SimpleHTTPRequestHandler, directory=sys.argv[2])); context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER); context.load_cert_chain(sys.argv[3] + '/cert.pem', sys.argv[3] + '/key.pem'); server.socket = context.wrap_socket(server.socket, server_side=True); print(server.server_port, flush=True); threading.Thread(target=server.serve_forever, daemon=True).start(); sys.stdin.read()\" " + UpdateConfigInfo.Instance.FileAddress + " " + Www + " " + keys) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
             server.BeginErrorReadLine();
