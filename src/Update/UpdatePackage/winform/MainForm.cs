@@ -93,7 +93,7 @@ namespace JaldeLia.Update
         }
 
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             tctMain.Appearance = TabAppearance.FlatButtons;
             tctMain.SizeMode = TabSizeMode.Fixed;
@@ -1610,7 +1610,7 @@ namespace JaldeLia.Update
             Style = MetroColorStyle.Teal;
             StyleManager = metroStyleManager;
             Text = "软件升级";
-            Load += Form1_Load;
+            Load += MainForm_Load;
             tctMain.ResumeLayout(false);
             tpUpdateFalse.ResumeLayout(false);
             tpUpdateFalse.PerformLayout();
