@@ -174,12 +174,7 @@ namespace JaldeLia.Update
         /// <returns></returns>
         private string GetNewVersionInfo()
         {
-            var result = string.Empty;
-
-            result = String.Format("{0}/{1}", UpdateHelper.GetShowVersion(LocalSettings.UpdateVersion.ShowVersion), HttpHelper.GetByteSizeStr(LocalSettings.UpdateVersion.FileSize));
-
-
-            return result;
+            return String.Format("{0}/{1}", UpdateHelper.GetShowVersion(LocalSettings.UpdateVersion.ShowVersion), HttpHelper.GetByteSizeStr(LocalSettings.UpdateVersion.FileSize));
         }
 
         /// <summary>
