@@ -1593,7 +1593,7 @@ namespace JaldeLia.Update
             BackgroundImageLayout = ImageLayout.None;
             ClientSize = new Size(561, 445);
             Controls.Add(tctMain);
-            Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             Location = new Point(0, 0);
             Margin = new Padding(3, 4, 3, 4);
